@@ -1,0 +1,37 @@
+using UnityEngine;
+using GoogleMobileAds.Api;
+
+/// <summary>
+/// The banner at the bottom of the game screen, shown from the start. Daiarogu, Moves and MoveEnd
+/// hide and show it through bannerView.
+/// </summary>
+public class AdmobFooter : MonoBehaviour
+{
+    public string Android_Banner;
+    public string ios_Banner;
+    public static BannerView bannerView;
+
+    void Awake()
+    {
+        this.RequestBanner();
+    }
+
+    private void RequestBanner()
+    {
+        #if UNITY_ANDROID
+            string adUnitId = Android_Banner;
+        #elif UNITY_IOS
+            string adUnitId = ios_Banner;
+        #else
+            string adUnitId = "unexpected_platform";
+        #endif
+
+        bannerView = new BannerView(adUnitId, AdSize.Banner, AdPosition.Bottom);
+
+        // Create an empty ad request.
+        AdRequest request = new AdRequest.Builder().Build();
+
+        // Load the banner with the request.
+        bannerView.LoadAd(request);
+    }
+}
