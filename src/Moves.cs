@@ -509,10 +509,24 @@ public class Moves : MonoBehaviour
     }
     
     /// <summary>
+    /// Tapping inventory icon N selects item N: it sets flag 10+N, clears the other nine of flags 11
+    /// to 20, shows WakuN and hides the other frames.
+    /// </summary>
+    public void ItemSelect(int number)
+    {
+        GameObject[] wakus = { Waku1, Waku2, Waku3, Waku4, Waku5, Waku6, Waku7, Waku8, Waku9, Waku10 };
+        for (int i = 1; i <= 10; i++)
+        {
+            SingletonMonoBehaviour<FlagManager>.Instance.flags[10 + i] = i == number;
+            wakus[i - 1].SetActive(i == number);
+        }
+    }
+
+    /// <summary>
     /// Item handlers in this class share one flag layout. ItemNget sets flag N, with Item1 through
-    /// Item10 using flags 1 to 10, and also sets a progress flag in the 78 to 91 range. ItemNuse
-    /// checks flag 10+N, and on consuming the item it sets flag 20+N, clears flag 10+N and hides
-    /// WakuN. The "Waku" objects are turned off here and never turned back on.
+    /// Item10 using flags 1 to 10, and also sets a progress flag in the 78 to 91 range. ItemSelect
+    /// sets flag 10+N and shows WakuN. ItemNuse checks flag 10+N, and on consuming the item it sets
+    /// flag 20+N, clears flag 10+N and hides WakuN.
     /// </summary>
     public void Item1use1no52()
     {

@@ -16,6 +16,41 @@ public class ItemTests : SceneTest
     }
 
     [Fact]
+    public void A_selected_item_is_used_up()
+    {
+        Moves moves = Script<Moves>();
+        Tap(moves.Item1get1no52);
+
+        Tap(() => moves.ItemSelect(1));
+        Assert.True(Flags[11]);
+        Assert.True(scene["Waku1"].activeSelf);
+
+        Assert.Equal(new[] { "4" }, Tap(moves.Item1use3no52));
+        Assert.True(Flags[21]);
+        Assert.True(Flags[120]);
+        Assert.False(Flags[11]);
+        Assert.False(scene["Waku1"].activeSelf);
+        Assert.False(scene["Item1"].activeSelf);
+        Assert.Equal(-132500, At("PanelRooms").x);
+    }
+
+    [Fact]
+    public void Selecting_an_item_deselects_the_other()
+    {
+        Moves moves = Script<Moves>();
+        Tap(moves.Item1get1no52);
+        Tap(moves.Item3get1no52);
+
+        Tap(() => moves.ItemSelect(1));
+        Tap(() => moves.ItemSelect(3));
+
+        Assert.False(Flags[11]);
+        Assert.True(Flags[13]);
+        Assert.False(scene["Waku1"].activeSelf);
+        Assert.True(scene["Waku3"].activeSelf);
+    }
+
+    [Fact]
     public void Using_an_item_that_is_not_selected_does_nothing_but_the_written_sound()
     {
         Moves moves = Script<Moves>();
