@@ -14,5 +14,11 @@ public class FlagManager : SingletonMonoBehaviour<FlagManager>
     void Awake()
     {
         DontDestroyOnLoad(gameObject);
+        // Continues a saved game: reads back every flag under the key Moves.Save writes it to. A
+        // key never saved leaves its flag false.
+        for (int i = 0; i < flags.Length; i++)
+        {
+            flags[i] = PlayerPrefs.GetInt(string.Format("flag{0:D3}", i), 0) == 1;
+        }
     }
 }
