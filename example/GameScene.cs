@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using GoogleMobileAds.Api;
 using UnityEngine;
 using UnityEngine.Advertisements;
 using UnityEngine.UI;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
-using GoogleMobileAds.Api;
 using UnityEngine;
 using UnityEngine.Advertisements;
 using UnityEngine.SceneManagement;
@@ -24,18 +23,18 @@ public static class Program
         Host.Frame();
         before.PrintChanges();
         string line;
-        while (!Application.quitRequested && (line = Console.ReadLine()) != null)
+        while (!Application.quitRequested && (line = Console.ReadLine()?.Trim()) != null)
         {
-            if (line.Trim() == "")
+            if (line == "")
             {
                 continue;
             }
             if (Console.IsInputRedirected)
             {
-                Console.WriteLine("> " + line.Trim());
+                Console.WriteLine("> " + line);
             }
             before = new Screen();
-            Run(line.Trim());
+            Run(line);
             before.PrintChanges();
         }
     }

@@ -16,7 +16,6 @@ public class FadeManager : SingletonMonoBehaviour<FadeManager>
     private string nextScene;
     private float interval;
     private float time;
-    private bool isFading = false;
 
     void Awake()
     {
@@ -28,12 +27,12 @@ public class FadeManager : SingletonMonoBehaviour<FadeManager>
         nextScene = scene;
         this.interval = interval;
         time = 0;
-        isFading = true;
     }
 
     void Update()
     {
-        if (!isFading)
+        // Nothing to do unless a fade is under way.
+        if (nextScene == null && fadeAlpha == 0)
         {
             return;
         }
@@ -53,7 +52,6 @@ public class FadeManager : SingletonMonoBehaviour<FadeManager>
         else
         {
             fadeAlpha = Math.Max(0, 1 - time / interval);
-            isFading = fadeAlpha > 0;
         }
     }
 }
