@@ -26,6 +26,11 @@ public class AdmobHeader : MonoBehaviour
             string adUnitId = "unexpected_platform";
         #endif
 
+        // A scene loaded again destroys the banner of its earlier load before it makes a new one.
+        if (bannerView != null)
+        {
+            bannerView.Destroy();
+        }
         bannerView = new BannerView(adUnitId, AdSize.Banner, AdPosition.Top);
 
         // Create an empty ad request.

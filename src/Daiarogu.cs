@@ -31,6 +31,11 @@ public class Daiarogu : MonoBehaviour
         #endif
 
 
+        // A scene loaded again destroys the banner of its earlier load before it makes a new one.
+        if (bannerView != null)
+        {
+            bannerView.Destroy();
+        }
         bannerView = new BannerView(adUnitId, AdSize.MediumRectangle, AdPosition.Bottom);
 
        

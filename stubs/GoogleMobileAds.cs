@@ -67,6 +67,12 @@ namespace GoogleMobileAds.Api
             IsShowing = false;
         }
 
+        /// <summary>A destroyed banner leaves the screen for good.</summary>
+        public void Destroy()
+        {
+            IsShowing = false;
+        }
+
         public override string ToString()
         {
             return Size.Width + "x" + Size.Height + ", " + Position;
