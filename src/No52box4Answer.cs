@@ -83,9 +83,9 @@ public class No52box4Answer : MonoBehaviour
 		buttonNumber[buttonNo]++;
 
 		//数字が０～９を超えると０に戻す
-		if(buttonNumber[buttonNo] > 9)
+		if(buttonNumber[buttonNo] > NUMBER9)
 		{
-			buttonNumber[buttonNo] = 0;
+			buttonNumber[buttonNo] = NUMBER0;
 		}
 
 		//ボタンの画像をその数字に対応するものへ
